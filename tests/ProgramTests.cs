@@ -58,5 +58,51 @@ namespace Cymevio.Tests
                 Assert.Equal(new Form[] { _program.Frame }, Application.OpenForms.Cast<Form>());
             });
         }
+
+        [Fact]
+        public void RibbonAndMenuBarListModulesInMainOrder()
+        {
+            _program.OnUiThread(() =>
+            {
+                ToolStripItemCollection ribbon = _program.Frame.MainMenuStrip.Items;
+                Assert.Equal(new[] { "Data", "SEARCH", "Home", "Query" }, Texts(ribbon));
+                Assert.Equal(new[] { "Table", "Collection", "Document", "View", "SProcedures", "SProcedureExecuter", "Functions", "FunctionExecuter", "DbSchemaInfo", "Topics" }, Texts(Item(ribbon, "Data", "Data Source").DropDownItems));
+                Assert.Equal(new[] { "Query" }, Texts(Item(ribbon, "Query", "Modules").DropDownItems));
+                Assert.Equal(new[] { "AdvancedSearch", "FulltextSearch" }, Texts(MenuBar().Items));
+            });
+        }
+
+        [Fact]
+        public void PickingModuleOpensOneTabAndSelectsIt()
+        {
+            _program.OnUiThread(() =>
+            {
+                TabControl tabs = _program.Frame.Controls.OfType<TabControl>().Single();
+                ToolStripItemCollection ribbon = _program.Frame.MainMenuStrip.Items;
+                Item(ribbon, "SEARCH", "Data Search", "AdvancedSearch").PerformClick();
+                Item(ribbon, "Data", "Data Source", "Table").PerformClick();
+                Assert.Equal(new[] { "AdvancedSearch", "Table" }, Texts(tabs.TabPages));
+                Assert.Equal("Table", tabs.SelectedTab.Text);
+                MenuBar().Items[0].PerformClick();
+                Assert.Equal(new[] { "AdvancedSearch", "Table" }, Texts(tabs.TabPages));
+                Assert.Equal("AdvancedSearch", tabs.SelectedTab.Text);
+            });
+        }
+
+        private ToolStrip MenuBar()
+        {
+            return _program.Frame.Controls.OfType<ToolStrip>().Single(s => !(s is MenuStrip));
+        }
+
+        private static ToolStripMenuItem Item(ToolStripItemCollection items, params string[] path)
+        {
+            ToolStripMenuItem item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == path[0]);
+            return path.Length == 1 ? item : Item(item.DropDownItems, path.Skip(1).ToArray());
+        }
+
+        private static string[] Texts(System.Collections.IEnumerable items)
+        {
+            return items.Cast<dynamic>().Select(i => (string)i.Text).ToArray();
+        }
     }
 }
